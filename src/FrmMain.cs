@@ -155,11 +155,10 @@ namespace EnumGenerator
         }
         public static string UnderscoreName(string name)
         {
-            // Puts an underscore before each capital, drops the first character and upper-cases
-            // the rest, e.g. "ToBeSent" gives "_To_Be_Sent", then "TO_BE_SENT". The dropped first
-            // character is only an underscore when the name starts with a capital; "status"
-            // becomes "TATUS". An empty name throws.
-            return Regex.Replace(name, "[A-Z]", match => "_" + match.Value).Substring(1).ToUpper();
+            // Puts an underscore before each capital except a first character and upper-cases
+            // the result, e.g. "ToBeSent" gives "To_Be_Sent", then "TO_BE_SENT"; "status" becomes
+            // "STATUS".
+            return Regex.Replace(name, "(?!^)[A-Z]", match => "_" + match.Value).ToUpper();
         }
 
         private void btnRestore_Click(object sender, EventArgs e)
