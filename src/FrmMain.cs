@@ -104,7 +104,7 @@ namespace EnumGenerator
             }
 
             ts += "/**\r\n" + " * " + txtClassRemark.Text + "\r\n" + " * @public\r\n" + " * @enum\r\n" + " * @extends Enum\r\n" + " */\r\n";
-            ts += "class " + txtClassName.Text+" extends Enum {\r\n";
+            ts += "declare class " + txtClassName.Text+" extends Enum {\r\n";
 
             js += "class " + txtClassName.Text + " extends Enum {\r\n";
 

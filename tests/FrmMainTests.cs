@@ -152,7 +152,7 @@ namespace EnumGenerator.Tests
                 " * @enum",
                 " * @extends Enum",
                 " */",
-                "class OrderState extends Enum {",
+                "declare class OrderState extends Enum {",
                 "    /**",
                 "     * 待发送",
                 "     * @returns {OrderState}",
